@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GameOverAirport : MonoBehaviour
+{
+	public Image fill;
+	public GameObject t;
+
+	public GameOverAirport()
+	{
+	}
+
+	private void Start()
+	{
+		this.fill.fillAmount = 1f;
+	}
+
+	private void Update()
+	{
+	}
+
+	/// <summary>
+	/// Each entry by a collider tagged "Player" takes 0.1 off the bar. The prompt appears 2 seconds
+	/// after it reads exactly 0.
+	/// </summary>
+	private void OnTriggerEnter(Collider col)
+	{
+		if (col.gameObject.tag == "Player")
+		{
+			MonoBehaviour.print("okcollision");
+			this.fill.fillAmount -= 0.1f;
+			if (this.fill.fillAmount == 0f)
+			{
+				MonoBehaviour.print("GameOver");
+				// The call goes by name, so renaming Game breaks it without a compile error.
+				base.Invoke("Game", 2f);
+			}
+		}
+	}
+
+	private void Game()
+	{
+		this.t.SetActive(true);
+	}
+
+}

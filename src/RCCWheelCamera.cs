@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component with no logic of its own.
+/// </summary>
+public class RCCWheelCamera : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+}
