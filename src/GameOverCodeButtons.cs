@@ -19,9 +19,13 @@ public class GameOverCodeButtons : MonoBehaviour
 
 	public void Restart()
 	{
+		PlayerPrefs.SetInt("Restart", 1);
+		Application.LoadLevel(Application.loadedLevelName);
+		Time.timeScale = 1f;
 	}
 
 	public void Main()
 	{
+		Application.LoadLevel("Loading");
 	}
 }

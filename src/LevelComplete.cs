@@ -32,6 +32,7 @@ public class LevelComplete : MonoBehaviour
 
     private void Start()
     {
+        LevelComplete.OnlyOnce = true;
         Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID");
     }
 

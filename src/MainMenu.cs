@@ -33,8 +33,10 @@ public class MainMenu : MonoBehaviour {
 			Application.LoadLevel ("Levels");
 		}
 		if (GUI.Button (MoreGames, string.Empty, MoreGamesS)) {
+			Application.OpenURL ("https://play.google.com/store/apps/developer?id=ExampleGames&hl=en");
 		}
 		if (GUI.Button (RateUs, string.Empty, RateUsS)) {
+			Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.plane.drive");
 		}
 		if (GUI.Button (Quit, string.Empty, QuitS)) {
 			Application.Quit();

@@ -49,8 +49,6 @@ public class R11 : MonoBehaviour
     }
      void OnGUI()
     {
-        // Runs on every OnGUI call, so audio is muted while the timer is still running as well.
-        AudioListener.volume = 0;
         float rx = Screen.width / native_width;
         float ry = Screen.height / native_height;
         // Rects are laid out for 1280x800. A 1920x1200 screen gives rx = ry = 1.5.
@@ -86,6 +84,7 @@ public class R11 : MonoBehaviour
 
             sound.SetActive(false);
             GUI.Box(BackGroundR, string.Empty, BackGround);
+            AudioListener.volume = 0;
             if (GUI.Button(Yes, string.Empty, YesS))
             {
 

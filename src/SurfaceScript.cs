@@ -23,6 +23,7 @@ public class SurfaceScript : MonoBehaviour
 		}
 		Color color = material.color;
 		color.a = base.transform.parent.GetComponent<MarkerScript>().objectScript.surfaceOpacity;
+		material.color = color;
 		base.gameObject.GetComponent<MeshRenderer>().sharedMaterial = material;
 	}
 }
