@@ -64,7 +64,8 @@ namespace UnityEngine
 		public void SetActive(bool value)
 		{
 			active = value;
-			StandIn.Wake();
+			if (value)
+				StandIn.Wake();
 		}
 
 		public T GetComponent<T>() where T : class
