@@ -128,6 +128,7 @@ public class GOverMain : MonoBehaviour
             AudioSource.PlayClipAtPoint(this.Click, base.transform.position);
             AudioListener.volume = 1f;
             Application.LoadLevel(Application.loadedLevelName);
+            base.enabled = false;
             // Puts the time scale back to normal speed for the reloaded scene.
             Time.timeScale = 1f;
         }
@@ -153,6 +154,7 @@ public class GOverMain : MonoBehaviour
             this.levels.SetActive(true);
             // "Loading" must be a scene in the build.
             Application.LoadLevel("Loading");
+            base.enabled = false;
         }
     }
 }

@@ -78,6 +78,7 @@ public class GameOverCode : MonoBehaviour
             AudioSource.PlayClipAtPoint(this.Click, base.transform.position);
             AudioListener.volume = 1f;
             Application.LoadLevel(Application.loadedLevelName);
+            base.enabled = false;
             Time.timeScale = 1f;
         }
         if (GUI.Button(this.No, string.Empty, this.NoS))
@@ -87,6 +88,7 @@ public class GameOverCode : MonoBehaviour
             this.control.SetActive(true);
             this.sound.SetActive(true);
             Application.LoadLevel("Loading");
+            base.enabled = false;
             AudioListener.volume = 1f;
         }
     }

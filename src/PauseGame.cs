@@ -66,12 +66,14 @@ public class PauseGame : MonoBehaviour {
 			AudioListener.volume = 1;
 			PlayerPrefs.SetInt ("Restart", 1);
 			Application.LoadLevel (Application.loadedLevelName);
+			enabled = false;
 			
 		}
 		if (GUI.Button (Loading, string.Empty, LoadingS)) {
 			sound.SetActive (true);
 			AudioSource.PlayClipAtPoint(Click, transform.position);
 			Application.LoadLevel ("Loading");
+			enabled = false;
 			AudioListener.volume = 1;
 			
 		}	

@@ -73,6 +73,7 @@ public class R10 : MonoBehaviour {
 				PlayerPrefs.SetInt ("Restart", 1);
 				PlayerPrefs.SetInt ("Restart", 1);
 				Application.LoadLevel (Application.loadedLevelName);
+				enabled = false;
 				Time.timeScale = 1;
 				AudioListener.volume = 1;
 			}
@@ -81,6 +82,7 @@ public class R10 : MonoBehaviour {
 				sound.SetActive (true);
 				AudioSource.PlayClipAtPoint (Click, transform.position);
 				Application.LoadLevel ("Loading");
+				enabled = false;
 				AudioListener.volume = 1;
 			}
 		}

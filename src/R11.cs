@@ -96,6 +96,7 @@ public class R11 : MonoBehaviour
                 AudioListener.volume = 1;
                 PlayerPrefs.SetInt("Restart", 1);
                 Application.LoadLevel(Application.loadedLevelName);
+                enabled = false;
                 Time.timeScale = 1;
 
 
@@ -107,6 +108,7 @@ public class R11 : MonoBehaviour
 
                 AudioSource.PlayClipAtPoint(Click, transform.position);
                 Application.LoadLevel("Loading");
+                enabled = false;
                 AudioListener.volume = 1;
 
             }

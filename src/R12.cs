@@ -91,6 +91,7 @@ public class R12 : MonoBehaviour
                 PlayerPrefs.SetInt("Restart", 1);
                 PlayerPrefs.SetInt("Restart", 1);
                 Application.LoadLevel(Application.loadedLevelName);
+                enabled = false;
                 Time.timeScale = 1;
                 AudioListener.volume = 1;
 
@@ -100,6 +101,7 @@ public class R12 : MonoBehaviour
             {
                 AudioSource.PlayClipAtPoint(Click, transform.position);
                 Application.LoadLevel("Loading");
+                enabled = false;
                 AudioListener.volume = 1;
                 sound.SetActive(true);
 

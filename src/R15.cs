@@ -91,6 +91,7 @@ public class R15 : MonoBehaviour
                 PlayerPrefs.SetInt("Restart", 1);
                 PlayerPrefs.SetInt("Restart", 1);
                 Application.LoadLevel(Application.loadedLevelName);
+                enabled = false;
                 Time.timeScale = 1;
                 AudioListener.volume = 1;
 
@@ -101,6 +102,7 @@ public class R15 : MonoBehaviour
                 sound.SetActive(true);
                 AudioSource.PlayClipAtPoint(Click, transform.position);
                 Application.LoadLevel("Loading");
+                enabled = false;
                 AudioListener.volume = 1;
 
             }

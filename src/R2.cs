@@ -92,6 +92,7 @@ public class R2 : MonoBehaviour
                 AudioListener.volume = 1;
                 PlayerPrefs.SetInt("Restart", 1);
                 Application.LoadLevel(Application.loadedLevelName);
+                enabled = false;
                 Time.timeScale = 1;
 
 
@@ -101,6 +102,7 @@ public class R2 : MonoBehaviour
                 sound.SetActive(true);
                 AudioSource.PlayClipAtPoint(Click, transform.position);
                 Application.LoadLevel("Loading");
+                enabled = false;
                 AudioListener.volume = 1;
 
             }

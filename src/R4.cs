@@ -92,6 +92,7 @@ public class R4 : MonoBehaviour
                 PlayerPrefs.SetInt("Restart", 1);
                 PlayerPrefs.SetInt("Restart", 1);
                 Application.LoadLevel(Application.loadedLevelName);
+                enabled = false;
                 Time.timeScale = 1;
                 AudioListener.volume = 1;
 
@@ -102,6 +103,7 @@ public class R4 : MonoBehaviour
                 sound.SetActive(true);
                 AudioSource.PlayClipAtPoint(Click, transform.position);
                 Application.LoadLevel("Loading");
+                enabled = false;
                 AudioListener.volume = 1;
 
             }

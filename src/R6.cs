@@ -90,6 +90,7 @@ public class R6 : MonoBehaviour
                 PlayerPrefs.SetInt("Restart", 1);
                 PlayerPrefs.SetInt("Restart", 1);
                 Application.LoadLevel(Application.loadedLevelName);
+                enabled = false;
                 Time.timeScale = 1;
                 AudioListener.volume = 1;
 
@@ -100,6 +101,7 @@ public class R6 : MonoBehaviour
                 sound.SetActive(true);
                 AudioSource.PlayClipAtPoint(Click, transform.position);
                 Application.LoadLevel("Loading");
+                enabled = false;
                 AudioListener.volume = 1;
 
             }

@@ -110,6 +110,7 @@ public class R7 : MonoBehaviour
                 PlayerPrefs.SetInt("Restart", 1);
                 PlayerPrefs.SetInt("Restart", 1);
                 Application.LoadLevel(Application.loadedLevelName);
+                enabled = false;
                 Time.timeScale = 1;
                 AudioListener.volume = 1;
 
@@ -119,6 +120,7 @@ public class R7 : MonoBehaviour
                 sound.SetActive(true);
                 AudioSource.PlayClipAtPoint(Click, transform.position);
                 Application.LoadLevel("Loading");
+                enabled = false;
                 AudioListener.volume = 1;
             }
         }

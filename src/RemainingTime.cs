@@ -117,6 +117,7 @@ public class RemainingTime : MonoBehaviour
                 PlayerPrefs.SetInt("Restart", 1);
                 PlayerPrefs.SetInt("Restart", 1);
                 Application.LoadLevel(Application.loadedLevelName);
+                enabled = false;
                 Time.timeScale = 1f;
 
                 AudioListener.volume = 1f;
@@ -127,6 +128,7 @@ public class RemainingTime : MonoBehaviour
                 sound.SetActive(true);
                 AudioSource.PlayClipAtPoint(Click, transform.position);
                 Application.LoadLevel("Loading");
+                enabled = false;
 
                 AudioListener.volume = 1f;
             }

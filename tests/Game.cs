@@ -38,4 +38,23 @@ static class Game
 	{
 		return StandIn.Objects.First(o => o.name == name).GetComponent<T>();
 	}
+
+	// Unity calls OnGUI more than once a frame (the tap's event, then the repaint); this adds that
+	// later pass for the named object's script, in each frame while it is active and enabled.
+	public static void LaterGUIPass(string name)
+	{
+		var target = StandIn.ComponentsOf(StandIn.Objects.First(o => o.name == name)).OfType<MonoBehaviour>().First();
+		new GameObject("Repaint").AddComponent<Repaint>().target = target;
+	}
+
+	class Repaint : MonoBehaviour
+	{
+		public MonoBehaviour target;
+
+		void OnGUI()
+		{
+			if (target.enabled && target.gameObject.activeInHierarchy)
+				target.SendMessage("OnGUI", null, SendMessageOptions.DontRequireReceiver);
+		}
+	}
 }

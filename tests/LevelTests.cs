@@ -6,6 +6,8 @@ using static Game;
 // Jobs 4 to 6: level start, level unlock and the level timers.
 public class LevelTests
 {
+	static readonly string[] Timers = { "RemainingTime", "R2", "R3", "R4", "R5", "R6", "R7", "R8", "R9", "R10", "R11", "R12", "R13", "R14", "R15" };
+
 	[Fact]
 	public void Level_start_shows_only_the_chosen_level_and_the_environment()
 	{
@@ -49,10 +51,9 @@ public class LevelTests
 	[Fact]
 	public void Each_level_timer_counts_down_from_its_own_time()
 	{
-		var timers = new[] { "RemainingTime", "R2", "R3", "R4", "R5", "R6", "R7", "R8", "R9", "R10", "R11", "R12", "R13", "R14", "R15" };
-		for (int i = 0; i < timers.Length; i++)
+		for (int i = 0; i < Timers.Length; i++)
 		{
-			Run("new Timer " + timers[i] + " GUIText; run 0.02");
+			Run("new Timer " + Timers[i] + " GUIText; run 0.02");
 			Assert.Equal("Time Left:" + (199 + 50 * i), Get<GUIText>("Timer").text);
 			Assert.Equal(51, Get<GUIText>("Timer").fontSize);
 		}
@@ -84,6 +85,22 @@ public class LevelTests
 		Assert.Equal("Loading", Application.loadedLevelName);
 		Assert.Equal(1f, AudioListener.volume);
 		Assert.Equal(0, PlayerPrefs.GetInt("Restart"));
+	}
+
+	[Fact]
+	public void Timer_buttons_keep_the_sound_on_through_the_frame_s_later_GUI_pass()
+	{
+		foreach (var timer in Timers)
+			foreach (var button in new[] { "Yes", "No" })
+			{
+				Run("scene Level; new Timer " + timer + " GUIText; set Timer." + button + " 400 400 100 100");
+				Time.timeScale = 100;
+				More("run 10");
+				Assert.Equal(0f, AudioListener.volume);
+				LaterGUIPass("Timer");
+				More("click 450 450; run 0.02");
+				Assert.Equal(1f, AudioListener.volume);
+			}
 	}
 
 	[Fact]

@@ -138,6 +138,26 @@ public class PlayTests
 	}
 
 	[Fact]
+	public void Game_over_and_pause_buttons_keep_the_sound_on_through_the_frame_s_later_GUI_pass()
+	{
+		foreach (var dialog in new[] { "GOverMain", "GameOverCode" })
+			foreach (var button in new[] { "Yes", "No" })
+			{
+				Run("new Over " + dialog + "; set Over." + button + " 0 0 100 100; run 0.1");
+				LaterGUIPass("Over");
+				More("click 50 50; run 0.02");
+				Assert.Equal(1f, AudioListener.volume);
+			}
+		foreach (var button in new[] { "250 250", "450 250" })
+		{
+			Run(PauseMenu);
+			LaterGUIPass("Menu");
+			More("click " + button + "; run 0.02");
+			Assert.Equal(1f, AudioListener.volume);
+		}
+	}
+
+	[Fact]
 	public void Game_over_UI_buttons_restart_and_go_to_Loading()
 	{
 		Run("scene Level5; new Buttons GameOverCodeButtons");
