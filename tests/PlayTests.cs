@@ -35,11 +35,17 @@ public class PlayTests
 	[Fact]
 	public void Pause_menu_Restart_reloads_and_Main_menu_loads_Loading()
 	{
-		var log = Run(PauseMenu + "; click 250 250; run 0.02");
+		Run(PauseMenu);
+		LaterGUIPass("Menu");
+		var log = More("click 250 250; run 0.02");
 		Assert.Equal(1, PlayerPrefs.GetInt("Restart"));
 		Assert.Contains("load level Level4", log);
-		Run(PauseMenu + "; click 450 250; run 0.02");
+		Assert.Equal(1f, AudioListener.volume);
+		Run(PauseMenu);
+		LaterGUIPass("Menu");
+		More("click 450 250; run 0.02");
 		Assert.Equal("Loading", Application.loadedLevelName);
+		Assert.Equal(1f, AudioListener.volume);
 	}
 
 	[Fact]
@@ -138,7 +144,7 @@ public class PlayTests
 	}
 
 	[Fact]
-	public void Game_over_and_pause_buttons_keep_the_sound_on_through_the_frame_s_later_GUI_pass()
+	public void Game_over_buttons_keep_the_sound_on_through_the_frame_s_later_GUI_pass()
 	{
 		foreach (var dialog in new[] { "GOverMain", "GameOverCode" })
 			foreach (var button in new[] { "Yes", "No" })
@@ -148,13 +154,6 @@ public class PlayTests
 				More("click 50 50; run 0.02");
 				Assert.Equal(1f, AudioListener.volume);
 			}
-		foreach (var button in new[] { "250 250", "450 250" })
-		{
-			Run(PauseMenu);
-			LaterGUIPass("Menu");
-			More("click " + button + "; run 0.02");
-			Assert.Equal(1f, AudioListener.volume);
-		}
 	}
 
 	[Fact]
