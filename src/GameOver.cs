@@ -6,10 +6,6 @@ public class GameOver : MonoBehaviour
 	public Image fill;
 	public GameObject t;
 
-	public GameOver()
-	{
-	}
-
 	private void Start()
 	{
 		this.fill.fillAmount = 1f;

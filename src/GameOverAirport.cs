@@ -6,10 +6,6 @@ public class GameOverAirport : MonoBehaviour
 	public Image fill;
 	public GameObject t;
 
-	public GameOverAirport()
-	{
-	}
-
 	private void Start()
 	{
 		this.fill.fillAmount = 1f;

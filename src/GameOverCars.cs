@@ -6,10 +6,6 @@ public class GameOverCars : MonoBehaviour
 	public Image fill;
 	public GameObject t;
 
-	public GameOverCars()
-	{
-	}
-
 	private void Start()
 	{
 		this.fill.fillAmount = 1f;

@@ -5,10 +5,6 @@ using UnityEngine;
 /// </summary>
 public class GameOverCodeButtons : MonoBehaviour
 {
-	public GameOverCodeButtons()
-	{
-	}
-
 	private void Start()
 	{
 	}

@@ -5,10 +5,6 @@ public class HEALTH : MonoBehaviour
 {
 	public Image fill;
 
-	public HEALTH()
-	{
-	}
-
 	private void Start()
 	{
 		this.fill.fillAmount = 1f;

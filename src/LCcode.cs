@@ -28,9 +28,6 @@ public class LCcode : MonoBehaviour
     public GameObject RccCanvas;
     public GameObject pause;
     public GameObject control;
-    public LCcode()
-    {
-    }
 
     private void Start()
     {

@@ -2,10 +2,6 @@ using System;
 using UnityEngine;
 public class SurfaceScript : MonoBehaviour
 {
-	public SurfaceScript()
-	{
-	}
-
 	private void Start()
 	{
 		Material material;
