@@ -57,11 +57,9 @@ public class GOverMain : MonoBehaviour
 
     private void OnGUI()
     {
-        float num = (float)Screen.width / this.native_width;
-        float num2 = (float)Screen.height / this.native_height;
         // Rects are laid out for 1280x800 and scaled to the real screen. For example, at 1920x1200
         // both axes scale by 1.5.
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3((float)Screen.width / this.native_width, (float)Screen.height / this.native_height, 1f));
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / this.native_width, Screen.height / this.native_height, 1f));
         // OnGUI runs several times per frame. The flag stops repeat ads once one is shown. If no
         // network has an ad ready, every call tries again.
         if (GOverMain.OnlyOnce)

@@ -42,10 +42,8 @@ public class GameOverCode : MonoBehaviour
 
     private void OnGUI()
     {
-        float num = (float)Screen.width / this.native_width;
-        float num2 = (float)Screen.height / this.native_height;
         // Rects are laid out for 1280x800. For example, an 800x500 screen scales them by 0.625.
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3((float)Screen.width / this.native_width, (float)Screen.height / this.native_height, 1f));
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / this.native_width, Screen.height / this.native_height, 1f));
         if (GameOverCode.OnlyOnce)
         {
             // Heyzap interstitial is tried first, then Unity Ads. If neither is ready, the next

@@ -42,10 +42,8 @@ public class LevelComplete : MonoBehaviour
 
     private void OnGUI()
     {
-        float num = (float)Screen.width / this.native_width;
-        float num2 = (float)Screen.height / this.native_height;
         // Scales the 1280x800 rects to the screen. For example, at 2560x1600 every rect doubles.
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3((float)Screen.width / this.native_width, (float)Screen.height / this.native_height, 1f));
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / this.native_width, Screen.height / this.native_height, 1f));
         this.sound.SetActive(false);
         // Runs on every OnGUI call, so time keeps normal speed while the prompt shows.
         Time.timeScale = 1f;

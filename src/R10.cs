@@ -43,7 +43,7 @@ public class R10 : MonoBehaviour {
 		if (timeRemaining > 0)
 		{
 			if (Application.loadedLevelName != "Loading") {
-				GetComponent<GUIText>().text = "Time Left:" + ((int) (timeRemaining));
+				GetComponent<GUIText>().text = "Time Left:" + (int) timeRemaining;
 			}
 		}  
 		else

@@ -25,8 +25,8 @@ public class R9 : MonoBehaviour
 
     float timeRemaining = 600.0f;
 
-    float native_width = (1280f);
-    float native_height = (800f);
+    float native_width = 1280f;
+    float native_height = 800f;
     // Use this for initialization
     void Start()
     {
@@ -50,11 +50,11 @@ public class R9 : MonoBehaviour
 
     void OnGUI()
     {
-        float ratio = (float)Screen.width / (float)native_width;
-        float ratio1 = (float)Screen.height / (float)native_height;
+        float rx = Screen.width / native_width;
+        float ry = Screen.height / native_height;
 
         // Rects assume 1280x800; a 1920x1200 screen scales both axes by 1.5.
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(ratio, ratio1, 1));
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1));
         if (timeRemaining > 0)
         {   if (Application.loadedLevelName != "Loading")
             {

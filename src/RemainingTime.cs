@@ -73,7 +73,7 @@ public class RemainingTime : MonoBehaviour
         {
             if (Application.loadedLevelName != "Loading")
             {
-                GetComponent<GUIText>().text = ("Time Left:" + (int)timeRemaining);
+                GetComponent<GUIText>().text = "Time Left:" + (int)timeRemaining;
             }
         }
         else
