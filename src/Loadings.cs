@@ -7,7 +7,7 @@ public class Loadings : MonoBehaviour {
 	float native_height = 800f;
 	// Use this for initialization
 	void Start () {
-		Invoke ("t1", 8f);
+		Invoke ("ShowInterstitial", 8f);
 
 		Time.timeScale = 1;
 		Invoke("LoadLevel", 9f);
@@ -22,7 +22,7 @@ public class Loadings : MonoBehaviour {
 		Application.LoadLevelAsync ("Main");
 	}
 	
-	void t1 (){
+	void ShowInterstitial (){
 		AdsManager.Instance.ShowInterstitial ();
 	}
 
